@@ -12,8 +12,8 @@ namespace Dalrimex.Mongo.Connection.Tests
         private readonly ConnectionConfiguration configuration = new ConnectionConfiguration
         {
             Protocol = "mongodb://",
-            Username = "alice",
-            Password = "s3cret",
+            Username = "alice@shop",
+            Password = "s3:cr@t/",
             Host = "db1.example:27018",
             DatabaseName = "shop"
         };
@@ -38,7 +38,7 @@ namespace Dalrimex.Mongo.Connection.Tests
 
             Assert.Same(database, service.GetDatabase());
             Assert.Equal(new MongoServerAddress("db1.example", 27018), settings.Server);
-            Assert.Equal("alice", settings.Credential.Username);
+            Assert.Equal("alice@shop", settings.Credential.Username);
             Assert.Equal("shop", settings.Credential.Source);
         }
     }

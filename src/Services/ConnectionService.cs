@@ -1,3 +1,4 @@
+using System;
 using MongoDB.Driver;
 using Dalrimex.Mongo.Connection.Model;
 
@@ -32,7 +33,7 @@ namespace Dalrimex.Mongo.Connection.Services
 
         private string getConnectionString()
         {
-            return $"{configuration.Protocol}{configuration.Username}:{configuration.Password}@{configuration.Host}/{configuration.DatabaseName}";
+            return $"{configuration.Protocol}{Uri.EscapeDataString(configuration.Username)}:{Uri.EscapeDataString(configuration.Password)}@{configuration.Host}/{configuration.DatabaseName}";
         }
     }
 }
