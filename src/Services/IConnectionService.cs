@@ -5,7 +5,7 @@ namespace Dalrimex.Mongo.Connection.Services
     public interface IConnectionService
     {
         /// <summary>
-        /// The shown implementation returns the same database instance on every call.
+        /// ConnectionService returns the same database instance on every call.
         /// </summary>
         public IMongoDatabase GetDatabase();
     }
